@@ -278,11 +278,17 @@ namespace SudokuGame
             int i, j;
             string[] data;
 
+            if (sr.EndOfStream) //文件读完后从第一个数独重新开始
+            {
+                sr.Close();
+                sr = File.OpenText(fp);
+            }
             for (i = 0; i < N_sudoku; i++)
             {
                 // Each puzzle is 9 lines of 9 space-separated integers, with 0 for an empty cell.
                 // The reader stays open between games, so each new game takes the next puzzle in
-                // the file. At the end of the file ReadLine returns null and Split fails.
+                // the file. Once the file is used up, the check above opens it anew at the first
+                // puzzle.
                 data = sr.ReadLine().Split(' ');
 
                 for (j = 0; j < N_sudoku; j++)

@@ -77,6 +77,14 @@ namespace SudokuGame.Tests
         }
 
         [Fact]
+        public void New_game_past_the_last_puzzle_starts_again_from_the_first()
+        {
+            foreach (var puzzle in Puzzles())
+                form.Choose("NewGame_ToolStripMenuItem");
+            Assert.Equal(Puzzles()[0], Digits(form.Field<int[,]>("Grid")));
+        }
+
+        [Fact]
         public void A_click_selects_an_empty_cell_and_a_digit_fills_it()
         {
             var before = form.Cell(0, 0).GetPixel(1, 1);
