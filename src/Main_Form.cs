@@ -214,7 +214,7 @@ namespace SudokuGame
             {
                 // The board starts 6 px in and spans 9 * 34 = 306 px. Clicks outside it clear the
                 // selection.
-                if (e.X < 6 || e.X > 312 || e.Y < 6 + MainMenuStrip.Height + Top_panel.Height || e.Y > 6 + MainMenuStrip.Height + Top_panel.Height + 306)
+                if (e.X < 6 || e.X >= 312 || e.Y < 6 + MainMenuStrip.Height + Top_panel.Height || e.Y >= 6 + MainMenuStrip.Height + Top_panel.Height + 306)
                 {
                     MouseFocus.X = 0;
                     MouseFocus.Y = 0;

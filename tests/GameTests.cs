@@ -111,6 +111,14 @@ namespace SudokuGame.Tests
         }
 
         [Fact]
+        public void A_click_on_the_first_pixel_right_of_the_board_clears_the_selection()
+        {
+            form.ClickCell(0, 0);
+            form.LeftClick(312, form.Top_Y + 17);
+            Assert.Equal(Point.Empty, form.Field<Point>("MouseFocus"));
+        }
+
+        [Fact]
         public void A_clashing_digit_is_drawn_red_and_a_fitting_one_black()
         {
             form.ClickCell(0, 1);
