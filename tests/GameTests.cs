@@ -189,6 +189,13 @@ namespace SudokuGame.Tests
         }
 
         [Fact]
+        public void About_calls_ShellAbout_and_the_game_goes_on()
+        {
+            form.Choose("About_ToolStripMenuItem");
+            Assert.False(form.IsDisposed);
+        }
+
+        [Fact]
         public void Exit_closes_the_reader_and_the_window()
         {
             form.Choose("Exit_ToolStripMenuItem");
