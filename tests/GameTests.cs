@@ -167,8 +167,12 @@ namespace SudokuGame.Tests
             var closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
-                box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
-                box?.Close();
+                var shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                if (shown != null)
+                {
+                    box = shown;
+                    box.Close();
+                }
             };
             closer.Start();
             int last = blanks.Last();
