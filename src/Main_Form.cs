@@ -102,6 +102,7 @@ namespace SudokuGame
                 e.Graphics.Clear(Color.LemonChiffon);
                  
                 int startPointX = 6, startPointY = 6 + MainMenuStrip.Height + Top_panel.Height;//绘制界面坐标初始化
+                Font font = new Font("Consolas", 16); //数字字体,绘制完后释放
 
                 for (int i = 0; i < N_sudoku; i++)
                 {
@@ -117,12 +118,12 @@ namespace SudokuGame
                                 Rectangle rect = new Rectangle(startPointX + 34 * j + 1, startPointY + 34 * i + 1, 32, 32);
                                 // The selected empty cell gets a lower alpha than the other empty
                                 // cells, which makes it look paler.
-                                g.FillRectangle(new SolidBrush(Color.FromArgb(20, Color.SandyBrown)), rect);
+                                using (Brush brush = new SolidBrush(Color.FromArgb(20, Color.SandyBrown))) g.FillRectangle(brush, rect);
                             }
                             else
                             {
                                 Rectangle rect = new Rectangle(startPointX + 34 * j + 1, startPointY + 34 * i + 1, 32, 32);
-                                g.FillRectangle(new SolidBrush(Color.FromArgb(50, Color.SandyBrown)), rect);
+                                using (Brush brush = new SolidBrush(Color.FromArgb(50, Color.SandyBrown))) g.FillRectangle(brush, rect);
                             }
                         }
                         else
@@ -134,45 +135,45 @@ namespace SudokuGame
                         }
                         if (Grid[i, j] != 0)
                         {
-                            Brush pen = new SolidBrush(Color.Blue);
+                            Brush pen = Brushes.Blue;
                             if (Grid[i, j] == 1)
                             {
-                                pen = new SolidBrush(Color.Blue);
+                                pen = Brushes.Blue;
                             }
                             if (Grid[i, j] == 2)
                             {
-                                pen = new SolidBrush(Color.Green);
+                                pen = Brushes.Green;
                             }
                             if (Grid[i, j] == 3)
                             {
-                                pen = new SolidBrush(Color.Gold);
+                                pen = Brushes.Gold;
                             }
                             if (Grid[i, j] == 4)
                             {
-                                pen = new SolidBrush(Color.DarkBlue);
+                                pen = Brushes.DarkBlue;
                             }
                             if (Grid[i, j] == 5)
                             {
-                                pen = new SolidBrush(Color.DarkRed);
+                                pen = Brushes.DarkRed;
                             }
                             if (Grid[i, j] == 6)
                             {
-                                pen = new SolidBrush(Color.DarkSeaGreen);
+                                pen = Brushes.DarkSeaGreen;
                             }
                             if (Grid[i, j] == 7)
                             {
-                                pen = new SolidBrush(Color.DarkGreen);
+                                pen = Brushes.DarkGreen;
                             }
                             if (Grid[i, j] == 8)
                             {
-                                pen = new SolidBrush(Color.Pink);
+                                pen = Brushes.Pink;
                             }
                             if (Grid[i, j] == 9)
                             {
-                                pen = new SolidBrush(Color.DeepPink);
+                                pen = Brushes.DeepPink;
                             }
-                            SizeF sz = g.MeasureString(Grid[i, j].ToString(), new Font("Consolas",16));
-                            g.DrawString(Grid[i, j].ToString(), new Font("Consolas", 16), pen, startPointX + 34 * j + 1 + (32 - sz.Width) / 2, startPointY + 34 * i + 1 + (32 - sz.Height) / 2);
+                            SizeF sz = g.MeasureString(Grid[i, j].ToString(), font);
+                            g.DrawString(Grid[i, j].ToString(), font, pen, startPointX + 34 * j + 1 + (32 - sz.Width) / 2, startPointY + 34 * i + 1 + (32 - sz.Height) / 2);
                         }
                         else
                         {
@@ -183,18 +184,19 @@ namespace SudokuGame
                                 // Read_sudoku copies every given into Ans.
                                 if (!Ans_Check(i, j)) //检查正确性
                                 {
-                                    pen = new SolidBrush(Color.Red);
+                                    pen = Brushes.Red;
                                 }
                                 else
                                 {
-                                    pen = new SolidBrush(Color.Black);
+                                    pen = Brushes.Black;
                                 }
-                                SizeF sz = g.MeasureString(Ans[i, j].ToString(), new Font("Consolas",16));
-                                g.DrawString(Ans[i, j].ToString(), new Font("Consolas",16), pen, startPointX + 34 * j + 1 + (32 - sz.Width) / 2, startPointY + 34 * i + 1 + (32 - sz.Height) / 2);
+                                SizeF sz = g.MeasureString(Ans[i, j].ToString(), font);
+                                g.DrawString(Ans[i, j].ToString(), font, pen, startPointX + 34 * j + 1 + (32 - sz.Width) / 2, startPointY + 34 * i + 1 + (32 - sz.Height) / 2);
                             }
                         }
                     }
                 }
+                font.Dispose();
                 // The win check runs on every repaint. Game_run is cleared before the modal box
                 // opens, so repaints while it is showing draw nothing and do not announce the win
                 // again.
