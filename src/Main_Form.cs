@@ -256,12 +256,12 @@ namespace SudokuGame
         #region 按键事件检测
         private void Main_Form_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // The test '0' < KeyChar leaves 0 out, so only 1 to 9 are accepted. KeyChar - 48 turns
+            // The test '0' < KeyChar leaves 0 out, so only 1 to 9 are accepted. KeyChar - '0' turns
             // the character into its digit.
             if ('0' < e.KeyChar && e.KeyChar <= '9' && Input
                 && MouseFocus.X > 0 && MouseFocus.Y > 0 && Grid[MouseFocus.X - 1, MouseFocus.Y - 1] == 0)
             {
-                num = e.KeyChar - 48;
+                num = e.KeyChar - '0';
                 Ans[MouseFocus.X - 1, MouseFocus.Y - 1] = num;
                 Refresh();
                 MouseLeft = false;
